@@ -1721,6 +1721,8 @@ namespace Spire.XLS.Demos.WinForms
                 this.lklview.Left = this.lklview.Left + deltaw;
                 this.linkViewVB.Left = this.linkViewVB.Left + deltaw;
 
+                // The root is selected first, so that a node named by DefaultSelected replaces it.
+                this.treeView1.SelectedNode = treeView1.Nodes[0];
                 string pathValue = System.Configuration.ConfigurationManager.AppSettings["DefaultSelected"];
 
 
@@ -1759,8 +1761,6 @@ namespace Spire.XLS.Demos.WinForms
                 }
                 #endregion
 
-                // This runs after the configured selection and selects the root node.
-                this.treeView1.SelectedNode = treeView1.Nodes[0];
                 this.Activate();
             }
         }
