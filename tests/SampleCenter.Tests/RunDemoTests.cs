@@ -13,18 +13,30 @@ namespace SampleCenter.Tests
     {
         private const string IdeKey = @"SOFTWARE\Microsoft\VisualStudio\10.0";
         private readonly DemoFolder demos = new DemoFolder();
+        private readonly object registered;
 
         public RunDemoTests()
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(IdeKey))
             {
+                registered = key.GetValue("InstallDir");
                 key.SetValue("InstallDir", AppDomain.CurrentDomain.BaseDirectory);
             }
         }
 
         public void Dispose()
         {
-            Registry.CurrentUser.DeleteSubKeyTree(IdeKey, false);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(IdeKey))
+            {
+                if (registered == null)
+                {
+                    key.DeleteValue("InstallDir");
+                }
+                else
+                {
+                    key.SetValue("InstallDir", registered);
+                }
+            }
             demos.Dispose();
         }
 
