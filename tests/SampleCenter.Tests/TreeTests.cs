@@ -42,11 +42,11 @@ namespace SampleCenter.Tests
         [Fact]
         public void PathsStartingWithADotAreFoundBesideTheConfigFile()
         {
-            using (new DemoFolder())
+            using (DemoFolder demos = new DemoFolder())
             {
+                // An absolute folder is made where it says, here beside the config file.
                 string folder = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "RelativeDemos");
-                Directory.CreateDirectory(Path.Combine(folder, "Basic"));
-                File.WriteAllText(Path.Combine(folder, "Basic", "Basic.csproj"), "<Project></Project>");
+                demos.Project(Path.Combine(folder, "Basic"), "Basic.csproj");
                 DemoFolder.Settings("demopath", "./RelativeDemos", "htmlpath", ".");
                 try
                 {
