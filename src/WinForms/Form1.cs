@@ -1029,10 +1029,15 @@ namespace Spire.XLS.Demos.WinForms
             // Unlike the newer lookups, vsVersion is set here as soon as the Wow6432Node key is
             // absent, before any path is found.
             string keyName = @"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\7.0";
-            if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyName) == null)
+            Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyName);
+            if (regKey == null)
             {
                 vsVersion = "7.0";
                 keyName = @"SOFTWARE\Microsoft\VisualStudio\7.0";
+            }
+            else
+            {
+                regKey.Close();
             }
 
             return InternalGetInstallPath(keyName);
@@ -1045,10 +1050,15 @@ namespace Spire.XLS.Demos.WinForms
         protected string GetVS71InstallPath()
         {
             string keyName = @"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\7.1";
-            if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyName) == null)
+            Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyName);
+            if (regKey == null)
             {
                 vsVersion = "7.1";
                 keyName = @"SOFTWARE\Microsoft\VisualStudio\7.1";
+            }
+            else
+            {
+                regKey.Close();
             }
 
             return InternalGetInstallPath(keyName);
@@ -1140,6 +1150,7 @@ namespace Spire.XLS.Demos.WinForms
             }
             else
             {
+                regKey.Close();
                 return InternalGetInstallPath(keyName);
             }
         }
@@ -1178,6 +1189,7 @@ namespace Spire.XLS.Demos.WinForms
             }
             else
             {
+                regKey.Close();
                 return InternalGetInstallPath(keyName);
             }
         }
@@ -1216,6 +1228,7 @@ namespace Spire.XLS.Demos.WinForms
             }
             else
             {
+                regKey.Close();
                 return InternalGetInstallPath(keyName);
             }
         }
@@ -1254,6 +1267,7 @@ namespace Spire.XLS.Demos.WinForms
             }
             else
             {
+                regKey.Close();
                 return InternalGetInstallPath(keyName);
             }
         }
@@ -1291,6 +1305,7 @@ namespace Spire.XLS.Demos.WinForms
             }
             else
             {
+                regKey.Close();
                 return InternalGetInstallPath(keyName);
             }
         }
