@@ -1107,6 +1107,13 @@ namespace Spire.XLS.Demos.WinForms
             catch (System.Exception)
             {
             }
+            finally
+            {
+                if (regKey != null)
+                {
+                    regKey.Close();
+                }
+            }
 
             return string.Empty;
         }
