@@ -1461,11 +1461,11 @@ namespace Spire.XLS.Demos.WinForms
                     path = "C:\\Program Files" + path;
                 else
                     path = "C:\\Program Files (x86)" + path;
-                System.Diagnostics.Process.Start(path, builder.ToString());
+                System.Diagnostics.Process.Start(path, builder.ToString())?.Dispose();
 
                 // The browser is opened right after the server process starts, without waiting for
                 // the server to listen.
-                System.Diagnostics.Process.Start("http://localhost:" + port + "/");
+                System.Diagnostics.Process.Start("http://localhost:" + port + "/")?.Dispose();
                 return;
             }
 
@@ -1476,6 +1476,7 @@ namespace Spire.XLS.Demos.WinForms
             startInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(exePath);
             app.StartInfo = startInfo;
             app.Start();
+            app.Dispose();
         }
 
         private bool BuildSample(string DevEnvLocation, string projectPath)
@@ -1584,7 +1585,9 @@ namespace Spire.XLS.Demos.WinForms
             app.WaitForExit();
             // A non-zero exit code is the only failure signal. Build output is read only from the
             // log file.
-            if (app.ExitCode != 0)
+            int exitCode = app.ExitCode;
+            app.Dispose();
+            if (exitCode != 0)
             {
                 return false;
             }
