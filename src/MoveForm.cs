@@ -21,7 +21,7 @@ namespace Spire.XLS.Demos
             // system-move command then moves the window with the cursor until the button is
             // released.
             ReleaseCapture();
-            SendMessage(hwnd, WM_SYSCOMMAND, 0xF012, 0);
+            SendMessage(hwnd, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
     }
 }
