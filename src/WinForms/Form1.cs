@@ -1321,24 +1321,23 @@ namespace Spire.XLS.Demos.WinForms
         {
             // When the key or value is missing, this is empty and the joined path becomes
             // "\devenv.exe". That normally does not exist, so the method returns empty.
-            string eidInstallPath = LookupKeyValue(keyName, "InstallDir");
-            eidInstallPath = string.Format("{0}\\{1}", eidInstallPath, exeFile);
-            if (System.IO.File.Exists(eidInstallPath))
+            string ideInstallPath = LookupKeyValue(keyName, "InstallDir");
+            ideInstallPath = string.Format("{0}\\{1}", ideInstallPath, exeFile);
+            if (System.IO.File.Exists(ideInstallPath))
             {
-                return eidInstallPath;
+                return ideInstallPath;
             }
 
             return string.Empty;
         }
 
         /// <summary>
-        /// Finds the EID install path.
+        /// Finds the IDE install path.
         /// </summary>
         /// <param name="keyName">Name of the key.</param>
         /// <returns></returns>
         protected string InternalGetInstallPath(string keyName)
         {
-            string displayName = null;
             string DEV = "devenv.exe";
             string DEV_VCSEXPRESS = "VCSExpress.exe";
             string DEV_VCEXPRESS = "VCExpress.exe";
@@ -1350,23 +1349,19 @@ namespace Spire.XLS.Demos.WinForms
             // Express name falls through to devenv.exe.
             if (keyName.IndexOf(DEV_VCSEXPRESS.Replace(".exe", "")) != -1)
             {
-                displayName = GetPath(keyName, DEV_VCSEXPRESS);
-                return displayName;
+                return GetPath(keyName, DEV_VCSEXPRESS);
             }
             else if (keyName.IndexOf(DEV_VCEXPRESS.Replace(".exe", "")) != -1)
             {
-                displayName = GetPath(keyName, DEV_VCEXPRESS);
-                return displayName;
+                return GetPath(keyName, DEV_VCEXPRESS);
             }
             else if (keyName.IndexOf(DEV_VBEXPRESS.Replace(".exe", "")) != -1)
             {
-                displayName = GetPath(keyName, DEV_VBEXPRESS);
-                return displayName;
+                return GetPath(keyName, DEV_VBEXPRESS);
             }
             else if (keyName.IndexOf(DEV_VWDEXPRESS.Replace(".exe", "")) != -1)
             {
-                displayName = GetPath(keyName, DEV_VWDEXPRESS);
-                return displayName;
+                return GetPath(keyName, DEV_VWDEXPRESS);
             }
             else
             {
