@@ -1479,7 +1479,7 @@ namespace Spire.XLS.Demos.WinForms
             try
             {
                 string path = projectPath;
-                string logFileName = null;
+                string binPath = null;
 
                 if (!System.IO.File.Exists(DevEnvLocation))
                 {
@@ -1500,10 +1500,9 @@ namespace Spire.XLS.Demos.WinForms
                     System.IO.File.Delete(tempFileName);
                 }
 
-                // Despite its name, logFileName holds the project's bin folder. The expected
-                // output is bin\release\<project name>.exe.
-                logFileName = System.IO.Path.GetDirectoryName(projectPath) + @"\bin";
-                string exePath = System.IO.Path.Combine(logFileName + @"\release", System.IO.Path.GetFileNameWithoutExtension(projectPath) + ".exe");
+                // The expected output is bin\release\<project name>.exe in the project's folder.
+                binPath = System.IO.Path.GetDirectoryName(projectPath) + @"\bin";
+                string exePath = System.IO.Path.Combine(binPath + @"\release", System.IO.Path.GetFileNameWithoutExtension(projectPath) + ".exe");
                 // A build runs only when that executable is missing. An existing output is
                 // launched as is, even if the sources changed.
                 if (!System.IO.File.Exists(exePath))
@@ -1513,9 +1512,9 @@ namespace Spire.XLS.Demos.WinForms
                     System.Windows.Forms.Application.DoEvents();
                     // File.Exists is false for a directory, so CreateDirectory is always reached.
                     // It does nothing when the folder already exists.
-                    if (!System.IO.File.Exists(logFileName))
+                    if (!System.IO.File.Exists(binPath))
                     {
-                        System.IO.Directory.CreateDirectory(logFileName);
+                        System.IO.Directory.CreateDirectory(binPath);
                     }
                     // The delegate signature (dev path, args) returning bool must stay in step
                     // with StartProcessAndWait.
