@@ -1522,7 +1522,7 @@ namespace Spire.XLS.Demos.WinForms
                     // The build runs on a thread-pool thread through BeginInvoke. Meanwhile the UI
                     // thread spins and pumps messages every 1000 iterations so the "Compile..."
                     // indicator repaints. Other clicks can be processed during this wait.
-                    System.Runtime.Remoting.Messaging.AsyncResult result = (System.Runtime.Remoting.Messaging.AsyncResult)del.BeginInvoke(DevEnvLocation, buildArgs, null, null);
+                    System.IAsyncResult result = del.BeginInvoke(DevEnvLocation, buildArgs, null, null);
                     int n = 0;
                     while (!result.IsCompleted)
                     {
