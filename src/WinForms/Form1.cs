@@ -1518,7 +1518,7 @@ namespace Spire.XLS.Demos.WinForms
                     }
                     // The delegate signature (dev path, args) returning bool must stay in step
                     // with StartProcessAndWait.
-                    MyMethodDelegate del = new MyMethodDelegate(StartProcessAndWait);//创建线程，调用BUILD VS.NET安装例子
+                    StartProcessAndWaitDelegate del = new StartProcessAndWaitDelegate(StartProcessAndWait);//创建线程，调用BUILD VS.NET安装例子
                     // The build runs on a thread-pool thread through BeginInvoke. Meanwhile the UI
                     // thread spins and pumps messages every 1000 iterations so the "Compile..."
                     // indicator repaints. Other clicks can be processed during this wait.
@@ -2032,6 +2032,6 @@ namespace Spire.XLS.Demos.WinForms
             MoveForm.Move(this.Handle);
         }
 
-		private delegate bool MyMethodDelegate(string dev, string args);
+		private delegate bool StartProcessAndWaitDelegate(string dev, string args);
     }
 }
