@@ -1146,7 +1146,7 @@ namespace Spire.XLS.Demos.WinForms
                     installPath = InternalGetInstallPath(name);
                     // The five keys are tried in order, and the first that resolves to an existing
                     // executable wins. If none does, the last (empty) result is returned.
-                    if (installPath != null && installPath != string.Empty && installPath != "")
+                    if (installPath != null && installPath != string.Empty)
                     {
                         vsVersion = "9.0";
                         return installPath;
@@ -1185,7 +1185,7 @@ namespace Spire.XLS.Demos.WinForms
                 foreach (string name in keyNames)
                 {
                     installPath = InternalGetInstallPath(name);
-                    if (installPath != null && installPath != string.Empty && installPath != "")
+                    if (installPath != null && installPath != string.Empty)
                     {
                         vsVersion = "10.0";
                         return installPath;
@@ -1224,7 +1224,7 @@ namespace Spire.XLS.Demos.WinForms
                 foreach (string name in keyNames)
                 {
                     installPath = InternalGetInstallPath(name);
-                    if (installPath != null && installPath != string.Empty && installPath != "")
+                    if (installPath != null && installPath != string.Empty)
                     {
                         vsVersion = "11.0";
                         return installPath;
@@ -1263,7 +1263,7 @@ namespace Spire.XLS.Demos.WinForms
                 foreach (string name in keyNames)
                 {
                     installPath = InternalGetInstallPath(name);
-                    if (installPath != null && installPath != string.Empty && installPath != "")
+                    if (installPath != null && installPath != string.Empty)
                     {
                         vsVersion = "12.0";
                         return installPath;
@@ -1301,7 +1301,7 @@ namespace Spire.XLS.Demos.WinForms
                 foreach (string name in keyNames)
                 {
                     installPath = InternalGetInstallPath(name);
-                    if (installPath != null && installPath != string.Empty && installPath != "")
+                    if (installPath != null && installPath != string.Empty)
                     {
                         vsVersion = "8.0";
                         return installPath;
