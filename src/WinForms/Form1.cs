@@ -1950,8 +1950,7 @@ namespace Spire.XLS.Demos.WinForms
                 case "API":
                     // The help base folder is the folder of the application's config file, falling
                     // back to the current directory.
-                    string exeFile= new System.IO.FileInfo(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).FullName;
-                    System.IO.FileInfo file = new System.IO.FileInfo(exeFile);
+                    System.IO.FileInfo file = new System.IO.FileInfo(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                     string helpPath = System.IO.Directory.GetCurrentDirectory();
 
                     if (file.Exists)
