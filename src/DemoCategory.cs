@@ -32,7 +32,7 @@ namespace Spire.XLS.Demos
 
         public static IList<DemoCategory> GetAllDemoCategories()
         {
-            string[] demoArry, pathArry, htmlArry;
+            string[] nameArray, demoPathArray, htmlPathArray;
             string categoryList = ConfigurationManager.AppSettings["CategoryList"];
             string demoPath = ConfigurationManager.AppSettings["demopath"];
             string htmlPath = ConfigurationManager.AppSettings["htmlpath"];
@@ -54,33 +54,33 @@ namespace Spire.XLS.Demos
                 if (htmlPath == string.Empty || htmlPath.StartsWith("."))
                     htmlPath = Path.Combine(rootDir, htmlPath);
 
-                List<DemoCategory> categoryList2 = new List<DemoCategory>();
-                categoryList2.Add(new DemoCategory { DemoPath = demoPath, HtmlPath = htmlPath });
-                return categoryList2;
+                List<DemoCategory> categories = new List<DemoCategory>();
+                categories.Add(new DemoCategory { DemoPath = demoPath, HtmlPath = htmlPath });
+                return categories;
             }
             else
             {
                 // The three settings are split on ";" and matched by position. For example, "A;B"
                 // with "p1;p2" gives A→p1 and B→p2. If either path list has fewer entries than
                 // CategoryList, the indexing below throws.
-                demoArry = categoryList.Split(';');
-                pathArry = demoPath.Split(';');
-                htmlArry = htmlPath.Split(';');
+                nameArray = categoryList.Split(';');
+                demoPathArray = demoPath.Split(';');
+                htmlPathArray = htmlPath.Split(';');
 
-                List<DemoCategory> categoryList1 = new List<DemoCategory>();
-                for (int i = 0; i < demoArry.Length; i++)
+                List<DemoCategory> categories = new List<DemoCategory>();
+                for (int i = 0; i < nameArray.Length; i++)
                 {
-                    demoPath = pathArry[i];
+                    demoPath = demoPathArray[i];
                     if (demoPath == string.Empty || demoPath.StartsWith("."))
                         demoPath = Path.Combine(rootDir, demoPath);
-                    htmlPath = htmlArry[i];
+                    htmlPath = htmlPathArray[i];
                     if (htmlPath == string.Empty || htmlPath.StartsWith("."))
                         htmlPath = Path.Combine(rootDir, htmlPath);
                    
-                    categoryList1.Add(new DemoCategory { Name = demoArry[i], DemoPath = demoPath, HtmlPath = htmlPath });
+                    categories.Add(new DemoCategory { Name = nameArray[i], DemoPath = demoPath, HtmlPath = htmlPath });
                 }
 
-                return categoryList1;
+                return categories;
             }
         }
     }
