@@ -19,7 +19,7 @@ namespace Spire.XLS.Demos.WinForms
 		private static System.Collections.Generic.Dictionary<string, string> uriConfig;
 		private static string[] IDEVersions;
 		private System.Windows.Forms.Panel pnlClient;
-		private System.Windows.Forms.WebBrowser rtbContext;
+		private System.Windows.Forms.WebBrowser wbContext;
 		private System.Windows.Forms.Label lblSampleName;
 		private System.Windows.Forms.Panel pnlComment;
 		private System.Windows.Forms.LinkLabel linkViewVB;
@@ -166,7 +166,7 @@ namespace Spire.XLS.Demos.WinForms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.pnlBackground = new System.Windows.Forms.Panel();
             this.pnlClient = new System.Windows.Forms.Panel();
-            this.rtbContext = new System.Windows.Forms.WebBrowser();
+            this.wbContext = new System.Windows.Forms.WebBrowser();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.lblSampleName = new System.Windows.Forms.Label();
             this.pnlComment = new System.Windows.Forms.Panel();
@@ -226,22 +226,22 @@ namespace Spire.XLS.Demos.WinForms
             // 
             // pnlClient
             // 
-            this.pnlClient.Controls.Add(this.rtbContext);
+            this.pnlClient.Controls.Add(this.wbContext);
             this.pnlClient.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlClient.Location = new System.Drawing.Point(0, 69);
             this.pnlClient.Name = "pnlClient";
             this.pnlClient.Size = new System.Drawing.Size(655, 547);
             this.pnlClient.TabIndex = 10;
             // 
-            // rtbContext
+            // wbContext
             // 
-            this.rtbContext.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.rtbContext.Location = new System.Drawing.Point(0, 0);
-            this.rtbContext.MinimumSize = new System.Drawing.Size(20, 20);
-            this.rtbContext.Name = "rtbContext";
-            this.rtbContext.Size = new System.Drawing.Size(655, 547);
-            this.rtbContext.TabIndex = 2;
-            this.rtbContext.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.rtbContext_DocumentCompleted);
+            this.wbContext.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wbContext.Location = new System.Drawing.Point(0, 0);
+            this.wbContext.MinimumSize = new System.Drawing.Size(20, 20);
+            this.wbContext.Name = "wbContext";
+            this.wbContext.Size = new System.Drawing.Size(655, 547);
+            this.wbContext.TabIndex = 2;
+            this.wbContext.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.wbContext_DocumentCompleted);
             // 
             // pnlTop
             // 
@@ -881,16 +881,16 @@ namespace Spire.XLS.Demos.WinForms
 				// previous sample's page.
 				if (System.IO.File.Exists(fileName))
 				{
-					rtbContext.Navigate(fileName);
+					wbContext.Navigate(fileName);
 				}
 				else
 				{
-					rtbContext.Navigate("about:blank");
+					wbContext.Navigate("about:blank");
 				}
 			}
 			catch
 			{
-				rtbContext.Navigate("about:blank");
+				wbContext.Navigate("about:blank");
 			}
 		}
 
@@ -1723,7 +1723,7 @@ namespace Spire.XLS.Demos.WinForms
             {
                 lblSampleName.Text = "";
                 lblSampleName.Refresh();
-                defaultPage.Navigate(rtbContext);
+                defaultPage.Navigate(wbContext);
                 // Hiding the comment bar is how treeView1_NodeMouseClick later knows to reload a
                 // demo page on click.
                 this.pnlComment.Visible = false;
@@ -1880,16 +1880,16 @@ namespace Spire.XLS.Demos.WinForms
 			}
 		}
 
-		private void rtbContext_DocumentCompleted(object sender, System.Windows.Forms.WebBrowserDocumentCompletedEventArgs e)
+		private void wbContext_DocumentCompleted(object sender, System.Windows.Forms.WebBrowserDocumentCompletedEventArgs e)
 		{
 			// Keeps any inline body style and appends fixed margins, adding a separator only when
 			// a style already exists.
-			string style = rtbContext.Document.Body.Style == null ? "" : rtbContext.Document.Body.Style.Trim();
+			string style = wbContext.Document.Body.Style == null ? "" : wbContext.Document.Body.Style.Trim();
 			if (style.Length > 0) 
 			{
 				style += ";";
 			}
-			rtbContext.Document.Body.Style = style + "margin-left: 0px; margin-top: 5px; margin-right: 0px; margin-bottom: 0px";
+			wbContext.Document.Body.Style = style + "margin-left: 0px; margin-top: 5px; margin-right: 0px; margin-bottom: 0px";
 		}
 
         #endregion
@@ -2020,7 +2020,7 @@ namespace Spire.XLS.Demos.WinForms
         {
             lblSampleName.Text = "";
             lblSampleName.Refresh();
-            defaultPage.Navigate(rtbContext);
+            defaultPage.Navigate(wbContext);
             this.pnlComment.Visible = false;
         }
 
